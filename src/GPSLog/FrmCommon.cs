@@ -13,6 +13,28 @@ namespace GPSLog
     public partial class FrmCommon : Form
     {
         /// <summary>
+        /// True until the first sync has filled the table list.
+        /// </summary>
+        private bool isFirstIn = true;
+        /// <summary>
+        /// 外設串口設置 from the last sync, one per port type of cmbPort1Type and cmbPort2Type.
+        /// </summary>
+        private Struct_Usart_Property[] Port1Set, Port2Set;
+        /// <summary>
+        /// The setting names in the order of Struct_Usart_Property.Enabled.
+        /// </summary>
+        private string[] SerialPortSetInfo = { WinFormResource.BaudRate, WinFormResource.StopBit, WinFormResource.ParityBit, WinFormResource.DataBit, WinFormResource.FlowControl };
+        /// <summary>
+        /// 輸入觸發模式 from the last sync.
+        /// </summary>
+        private Struct_Input_Config InputCfg;
+
+        public FrmCommon()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
         /// 清除任何使用中的資源。
         /// </summary>
         /// <param name="disposing">如果應該disposed受控資源則為 true，否則為 false。</param>
@@ -532,10 +554,10 @@ namespace GPSLog
             {
                 cmb2 = cmbPort2Type;
             }
-            // The switch uses the position of the chosen setting in the setting combo, so 0 is
-            // baud, 1 stop bit, 2 parity, 3 data bits and 4 flow control.
+            // The switch uses the chosen setting's place in SerialPortSetInfo, so 0 is baud, 1 stop
+            // bit, 2 parity, 3 data bits and 4 flow control, whichever settings the combo lists.
             ComboBox cmb3 = grpPeriSet.Controls[cmb1.Name.Replace("SetValue", "Set")] as ComboBox;
-            switch (cmb3.SelectedIndex)
+            switch (Array.IndexOf(SerialPortSetInfo, cmb3.Text))
             {
                 case 0:
                     {
@@ -581,7 +603,7 @@ namespace GPSLog
                 cmb2 = cmbPort2Type;
             }
             ComboBox cmb3 = grpPeriSet.Controls[cmb1.Name.Replace("SetValue", "Set")] as ComboBox;
-            switch (cmb3.SelectedIndex)
+            switch (Array.IndexOf(SerialPortSetInfo, cmb3.Text))
             {
                 case 0:
                     {
@@ -764,6 +786,142 @@ namespace GPSLog
             {
                 numFullOilValue.Enabled = true;
                 numLowOilValue.Enabled = true;
+            }
+        }
+
+        /// <summary>
+        /// Queues a command on Program.g_ClsGPSLogCOM; it goes out with sendCommandInBuffer. checkId
+        /// names the ID whose value the tracker last reported: when that value equals data, the
+        /// tracker already holds it and nothing is queued. 65535 always queues.
+        /// </summary>
+        private void checkAndSendCommand(ushort checkId, ushort id, byte[] data, ushort length, EnumReadWrite readWrite, EnumCommandType commandType)
+        {
+            byte[] last;
+            if (checkId != 65535 && Program.g_ClsGPSLogCOM.Values.TryGetValue(checkId, out last) && last != null && last.SequenceEqual(data))
+                return;
+            Program.g_ClsGPSLogCOM.AddCommand(id, data, length, readWrite, commandType);
+        }
+
+        /// <summary>
+        /// 同步參數: reads table ClsGPSLogCOM.ReadTableNo's table setting (0x3037), outputs (0x303A),
+        /// storage split (0x303D), serial ports (0x6007) and input trigger modes (0x6001), and fills
+        /// the form from the answers.
+        /// </summary>
+        private void btnSyncParam_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                foreach (ushort id in new ushort[] { 12343, 12346, 12349, (ushort)EnumOffset.EEP2_SYS_USART_CONFIG, (ushort)EnumOffset.EEP2_TRIGGER_MODE })
+                {
+                    checkAndSendCommand(65535, id, new byte[0], 0, EnumReadWrite.Read, EnumCommandType.READ_SETTINGS);
+                }
+                Program.g_ClsGPSLogCOM.sendCommandInBuffer();
+                Dictionary<ushort, byte[]> values = Program.g_ClsGPSLogCOM.Values;
+
+                // [number of tables - 1, enable flag << 4 | active table]. The list is made once, at
+                // ReadTableNo, so its selection change only clears isFirstIn.
+                byte[] d = values[12343];
+                if (d != null)
+                {
+                    chkParTableEn.Checked = (d[1] >> 4 & 1) == 1;
+                    if (isFirstIn)
+                    {
+                        for (int i = 0; i <= d[0]; i++)
+                            cmbParTable.Items.Add(i.ToString());
+                        cmbParTable.SelectedIndex = ClsGPSLogCOM.ReadTableNo;
+                    }
+                }
+
+                // [channel count], then 14 bytes a channel: trigger time, mode, duty rate, period, 4 zero bytes.
+                d = values[12346];
+                if (d != null)
+                {
+                    Program.sys_output_number = d[0];
+                    GroupBox[] boxes = { gboxOutput1, gboxOutput2, gboxOutput3 };
+                    NumericUpDown[] times = { numOp1TrigTime, numOp2TrigTime, numOp3TrigTime };
+                    ComboBox[] modes = { cmbOp1TrigMode, cmbOp2TrigMode, cmbOp3TrigMode };
+                    NumericUpDown[] duties = { numOp1DutyRt, numOp2DutyRt, numOp3DutyRt };
+                    NumericUpDown[] periods = { numOp1Period, numOp2Period, numOp3Period };
+                    for (int i = 0; i < boxes.Length; i++)
+                    {
+                        boxes[i].Visible = i < d[0];
+                        if (i < d[0])
+                        {
+                            times[i].Value = BitConverter.ToInt32(d, 1 + i * 14);
+                            modes[i].SelectedIndex = d[5 + i * 14];
+                            duties[i].Value = d[6 + i * 14];
+                            periods[i].Value = BitConverter.ToInt32(d, 7 + i * 14);
+                        }
+                    }
+                }
+
+                // GPS %, log %, total size. A tracker without it has no storage split to show.
+                d = values[12349];
+                takStorSp.Visible = lblGPSStorSp.Visible = lblLogStorSp.Visible = lblStorageSpace.Visible = d != null;
+                if (d != null)
+                {
+                    takStorSp.Value = BitConverter.ToInt16(d, 0);
+                    lblStorageSpace.Text = BitConverter.ToInt32(d, 4).ToString();
+                }
+
+                // One 13-byte Struct_Usart_Property a port type, port 1's list then port 2's.
+                d = values[(ushort)EnumOffset.EEP2_SYS_USART_CONFIG];
+                if (d != null)
+                {
+                    Port1Set = new Struct_Usart_Property[cmbPort1Type.Items.Count];
+                    Port2Set = new Struct_Usart_Property[cmbPort2Type.Items.Count];
+                    for (int i = 0; i < Port1Set.Length + Port2Set.Length; i++)
+                    {
+                        Struct_Usart_Property sup = new Struct_Usart_Property();
+                        sup.Enabled = d.Skip(i * 13).Take(5).ToArray();
+                        sup.Baud = BitConverter.ToInt32(d, i * 13 + 5);
+                        sup.StopBit = d[i * 13 + 9];
+                        sup.Parity = d[i * 13 + 10];
+                        sup.ByteSize = d[i * 13 + 11];
+                        sup.FlowControl = d[i * 13 + 12];
+                        if (i < Port1Set.Length)
+                            Port1Set[i] = sup;
+                        else
+                            Port2Set[i - Port1Set.Length] = sup;
+                    }
+                    cmbPort1Type_SelectedIndexChanged(cmbPort1Type, e);
+                    cmbPort2Type_SelectedIndexChanged(cmbPort2Type, e);
+                }
+
+                d = values[(ushort)EnumOffset.EEP2_TRIGGER_MODE];
+                if (d != null)
+                {
+                    InputCfg.Input_Mode = BitConverter.ToInt16(d, 0);
+                    InputCfg.ROM_Option = BitConverter.ToInt16(d, 2);
+                    InputCfg.PC_Option = BitConverter.ToInt16(d, 4);
+                    cmbInputSelect_SelectedIndexChanged(cmbInputSelect, e);
+                }
+            }
+            finally
+            {
+                cmbParTable.Enabled = chkParTableEn.Checked;
+            }
+        }
+
+        /// <summary>
+        /// 打開說明文件: gives each control that CloseDescribe names its help text from
+        /// WinFormResource and a bold font; cleared, it calls CloseDescribe.
+        /// </summary>
+        private void chkDescribe_CheckedChanged(object sender, EventArgs e)
+        {
+            if (!chkDescribe.Checked)
+            {
+                CloseDescribe();
+                return;
+            }
+            foreach (Control c in new Control[] { chkLEDOff, chkBuzzerOff, chkEngineCheck, chkRFIDControlOut1, radNoSleep,
+                radNormalSleep, radDeepSleep, lblFlashCap, lblBufferCap, lblSMS, lblLogInterval, lblGPRS, lblIPDomain1,
+                lblIPDomain2, lblPort1, lblPort2, lblAPN, lblAPNUsername, lblAPNPassword, lblTimezone, lblGPRSTimeInterval,
+                lblEngineOffInterval, chkEngineOffIntervalDisable, lblSMSTimeZone, lblSMSTrackNO, lblSMSTrackInterval,
+                lblMonitorNumber, lblSMSReportTimes, lblGprsIntervalRoam, lblGprsIntevalRoam })
+            {
+                toolTip1.SetToolTip(c, WinFormResource.ResourceManager.GetString(c.Name));
+                c.Font = new System.Drawing.Font(c.Font, System.Drawing.FontStyle.Bold);
             }
         }
 

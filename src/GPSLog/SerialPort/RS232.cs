@@ -32,5 +32,14 @@ namespace GPSLog.SerialPort
 
     }
 
+    /// <summary>
+    /// What a queued command is for: reading the settings into the form or writing them back.
+    /// </summary>
+    public enum EnumCommandType
+    {
+        READ_SETTINGS = 0,
+        WRITE_SETTINGS = 1,
+    }
+
 
 }
