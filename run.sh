@@ -40,6 +40,6 @@ else
     total=$(grep -o 'Total: [0-9]*' $cables/out | grep -o '[0-9]*')
     failed=$(grep -o 'Failed: [0-9]*' $cables/out | grep -o '[0-9]*')
     errors=$(grep -o 'Errors: [0-9]*' $cables/out | grep -o '[0-9]*')
-    echo "$((total - failed)) passed, $failed failed"
-    [ "$failed" = 0 ] && [ "$errors" = 0 ] && [ "$total" -gt 0 ]
+    echo "$((${total:-0} - ${failed:-0})) passed, ${failed:-0} failed"
+    [ "$failed" = 0 ] && [ "$errors" = 0 ] && [ "${total:-0}" -gt 0 ]
 fi
