@@ -39,9 +39,7 @@ namespace TrackerDevice
                     }
                     frame.AddRange(Read(port, 6));
                     frame.AddRange(Read(port, BitConverter.ToUInt16(frame.ToArray(), 6) + 1));
-                    byte sum = 0;
-                    frame.Take(frame.Count - 1).ToList().ForEach(b => sum ^= b);
-                    if (sum != frame[frame.Count - 1])
+                    if (Xor(frame.Take(frame.Count - 1)) != frame[frame.Count - 1])
                     {
                         Console.WriteLine("bad checksum, no answer");
                         continue;
@@ -84,15 +82,18 @@ namespace TrackerDevice
             return bytes;
         }
 
+        static byte Xor(IEnumerable<byte> bytes)
+        {
+            return bytes.Aggregate((byte)0, (sum, b) => (byte)(sum ^ b));
+        }
+
         static void Answer(Stream port, byte readWrite, byte table, ushort id, byte[] data)
         {
             List<byte> frame = new List<byte> { 0x40, 0x40, readWrite, table };
             frame.AddRange(BitConverter.GetBytes(id));
             frame.AddRange(BitConverter.GetBytes((ushort)data.Length));
             frame.AddRange(data);
-            byte sum = 0;
-            frame.ForEach(b => sum ^= b);
-            frame.Add(sum);
+            frame.Add(Xor(frame));
             port.Write(frame.ToArray(), 0, frame.Count);
             port.Flush();
         }
