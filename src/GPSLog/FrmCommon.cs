@@ -325,7 +325,7 @@ namespace GPSLog
             byte[] sendCmd = data.ToArray();
             // The command is queued here and only goes out when sendCommandInBuffer runs below.
             checkAndSendCommand(65535,
-                12346,
+                (ushort)EnumOffset.EEP2_SYS_OUT_SET,
                 sendCmd,
                 (ushort)sendCmd.Length,
                 EnumReadWrite.Write,
@@ -347,7 +347,7 @@ namespace GPSLog
                 data.AddRange(BitConverter.GetBytes(Convert.ToInt32(lblStorageSpace.Text)));
                 byte[] sendCmd = data.ToArray();
                 checkAndSendCommand(65535,
-                    12349,
+                    (ushort)EnumOffset.EEP2_SYS_GPRS_AND_GPSLOG_SPACE_ALLOCATION,
                     sendCmd,
                     (ushort)sendCmd.Length,
                     EnumReadWrite.Write,
@@ -657,8 +657,8 @@ namespace GPSLog
                 List<byte> date = new List<byte>();
                 date.AddRange(new byte[] { tablenum, partable });
                 byte[] sendCmd = date.ToArray();
-                this.checkAndSendCommand(12343,
-                12343,
+                this.checkAndSendCommand((ushort)EnumOffset.EEP2_SYS_MAX_MULTLIST,
+                (ushort)EnumOffset.EEP2_SYS_MAX_MULTLIST,
                 sendCmd,
                 (ushort)sendCmd.Length,
                 EnumReadWrite.Write,
@@ -811,16 +811,17 @@ namespace GPSLog
         {
             try
             {
-                foreach (ushort id in new ushort[] { 12343, 12346, 12349, (ushort)EnumOffset.EEP2_SYS_USART_CONFIG, (ushort)EnumOffset.EEP2_TRIGGER_MODE })
+                foreach (EnumOffset id in new EnumOffset[] { EnumOffset.EEP2_SYS_MAX_MULTLIST, EnumOffset.EEP2_SYS_OUT_SET,
+                    EnumOffset.EEP2_SYS_GPRS_AND_GPSLOG_SPACE_ALLOCATION, EnumOffset.EEP2_SYS_USART_CONFIG, EnumOffset.EEP2_TRIGGER_MODE })
                 {
-                    checkAndSendCommand(65535, id, new byte[0], 0, EnumReadWrite.Read, EnumCommandType.READ_SETTINGS);
+                    checkAndSendCommand(65535, (ushort)id, new byte[0], 0, EnumReadWrite.Read, EnumCommandType.READ_SETTINGS);
                 }
                 Program.g_ClsGPSLogCOM.sendCommandInBuffer();
                 Dictionary<ushort, byte[]> values = Program.g_ClsGPSLogCOM.Values;
 
                 // [number of tables - 1, enable flag << 4 | active table]. The list is made once, at
                 // ReadTableNo, so its selection change only clears isFirstIn.
-                byte[] d = values[12343];
+                byte[] d = values[(ushort)EnumOffset.EEP2_SYS_MAX_MULTLIST];
                 if (d != null)
                 {
                     chkParTableEn.Checked = (d[1] >> 4 & 1) == 1;
@@ -833,7 +834,7 @@ namespace GPSLog
                 }
 
                 // [channel count], then 14 bytes a channel: trigger time, mode, duty rate, period, 4 zero bytes.
-                d = values[12346];
+                d = values[(ushort)EnumOffset.EEP2_SYS_OUT_SET];
                 if (d != null)
                 {
                     Program.sys_output_number = d[0];
@@ -856,7 +857,7 @@ namespace GPSLog
                 }
 
                 // GPS %, log %, total size. A tracker without it has no storage split to show.
-                d = values[12349];
+                d = values[(ushort)EnumOffset.EEP2_SYS_GPRS_AND_GPSLOG_SPACE_ALLOCATION];
                 takStorSp.Visible = lblGPSStorSp.Visible = lblLogStorSp.Visible = lblStorageSpace.Visible = d != null;
                 if (d != null)
                 {

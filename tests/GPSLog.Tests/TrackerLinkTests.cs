@@ -24,7 +24,7 @@ namespace GPSLog.Tests
                 frm.Find<NumericUpDown>("numOp1Period").Value = 1;
                 frm.Find<Button>("btnSyncParam").PerformClick();
                 Assert.Equal(new byte[] { 2, 30, 0, 0, 0, 2, 200, 0xF4, 1, 0, 0, 0, 0, 0, 0, 7, 0, 0, 0, 1, 0, 0, 0, 0, 0, 0, 0, 0, 0 },
-                    Tracker.Com.Values[12346]);
+                    Tracker.Com.Values[(ushort)EnumOffset.EEP2_SYS_OUT_SET]);
                 Assert.Equal(500, frm.Find<NumericUpDown>("numOp1Period").Value);
             }
         }
@@ -36,7 +36,7 @@ namespace GPSLog.Tests
             {
                 frm.Find<TrackBar>("takStorSp").Value = 40;
                 frm.Find<Button>("button2").PerformClick();
-                Assert.Equal(new byte[] { 40, 0, 60, 0, 0, 0, 0x10, 0 }, Tracker.Read(12349));
+                Assert.Equal(new byte[] { 40, 0, 60, 0, 0, 0, 0x10, 0 }, Tracker.Read((ushort)EnumOffset.EEP2_SYS_GPRS_AND_GPSLOG_SPACE_ALLOCATION));
             }
         }
 
@@ -47,10 +47,10 @@ namespace GPSLog.Tests
             {
                 CheckBox enable = frm.Find<CheckBox>("chkParTableEn");
                 enable.Checked = false;
-                Assert.Equal(new byte[] { 2, 0x00 }, Tracker.Read(12343));
+                Assert.Equal(new byte[] { 2, 0x00 }, Tracker.Read((ushort)EnumOffset.EEP2_SYS_MAX_MULTLIST));
                 Assert.False(frm.Find<ComboBox>("cmbParTable").Enabled);
                 enable.Checked = true;
-                Assert.Equal(new byte[] { 2, 0x10 }, Tracker.Read(12343));
+                Assert.Equal(new byte[] { 2, 0x10 }, Tracker.Read((ushort)EnumOffset.EEP2_SYS_MAX_MULTLIST));
             }
         }
 
@@ -60,9 +60,9 @@ namespace GPSLog.Tests
             using (FrmCommon frm = Tracker.Open())
             {
                 // As if the tracker had last reported the table setting off: clearing it sends nothing.
-                Tracker.Com.Values[12343] = new byte[] { 2, 0x00 };
+                Tracker.Com.Values[(ushort)EnumOffset.EEP2_SYS_MAX_MULTLIST] = new byte[] { 2, 0x00 };
                 frm.Find<CheckBox>("chkParTableEn").Checked = false;
-                Assert.Equal(new byte[] { 2, 0x10 }, Tracker.Read(12343));
+                Assert.Equal(new byte[] { 2, 0x10 }, Tracker.Read((ushort)EnumOffset.EEP2_SYS_MAX_MULTLIST));
             }
         }
 
@@ -86,10 +86,10 @@ namespace GPSLog.Tests
                         n += peer.Read(new byte[9], 0, 9 - n);
                     peer.Write(new byte[] { 0x40, 0x40, 0, 0, 0x37, 0x30, 0, 0, 0 }, 0, 9);
                 });
-                com.AddCommand(12343, new byte[0], 0, EnumReadWrite.Read, EnumCommandType.READ_SETTINGS);
+                com.AddCommand((ushort)EnumOffset.EEP2_SYS_MAX_MULTLIST, new byte[0], 0, EnumReadWrite.Read, EnumCommandType.READ_SETTINGS);
                 Assert.Contains("Bad checksum", Assert.Throws<IOException>(() => com.sendCommandInBuffer()).Message);
                 await answer;
-                com.AddCommand(12343, new byte[0], 0, EnumReadWrite.Read, EnumCommandType.READ_SETTINGS);
+                com.AddCommand((ushort)EnumOffset.EEP2_SYS_MAX_MULTLIST, new byte[0], 0, EnumReadWrite.Read, EnumCommandType.READ_SETTINGS);
                 Assert.Contains("No answer", Assert.Throws<IOException>(() => com.sendCommandInBuffer()).Message);
                 // The failed command is not sent again.
                 com.sendCommandInBuffer();
