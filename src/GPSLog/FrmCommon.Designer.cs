@@ -26,7 +26,7 @@ namespace GPSLog
         private GroupBox grpSystem, grpSMS, grpGPRS, grpParTable, grpStorage, grpFilter, grpGpsFilter, grpInput, grpOutput,
             gboxOutput1, gboxOutput2, gboxOutput3, grpPeriSet, grpAuth;
         private TrackBar takStorSp;
-        private Button btnSyncParam, button1, button2;
+        private Button btnSyncParam, btnWriteOutput, btnWriteStorage;
         private TableLayoutPanel tabpanAuth;
 
         /// <summary>
@@ -97,7 +97,7 @@ namespace GPSLog
             this.lblGPSStorSp = Put(grpStorage, new Label(), "lblGPSStorSp", "0%", 10, 70, 50);
             this.lblLogStorSp = Put(grpStorage, new Label(), "lblLogStorSp", "100%", 70, 70, 50);
             this.lblStorageSpace = Put(grpStorage, new Label(), "lblStorageSpace", "0", 130, 70, 90);
-            this.button2 = Put(grpStorage, new Button(), "button2", "Write", 230, 66, 80);
+            this.btnWriteStorage = Put(grpStorage, new Button(), "btnWriteStorage", "Write", 230, 66, 80);
 
             this.grpFilter = Put(this, new GroupBox(), "grpFilter", "GPS filter / fuel sensor, full and low", 340, 450, 320, 95);
             this.chkGPSFilterOp = Put(grpFilter, new CheckBox(), "chkGPSFilterOp", "GPS filter", 10, 25, 100);
@@ -123,7 +123,7 @@ namespace GPSLog
             Output(1, 38, out gboxOutput1, out numOp1TrigTime, out cmbOp1TrigMode, out numOp1DutyRt, out numOp1Period);
             Output(2, 95, out gboxOutput2, out numOp2TrigTime, out cmbOp2TrigMode, out numOp2DutyRt, out numOp2Period);
             Output(3, 152, out gboxOutput3, out numOp3TrigTime, out cmbOp3TrigMode, out numOp3DutyRt, out numOp3Period);
-            this.button1 = Put(grpOutput, new Button(), "button1", "Write", 230, 212, 80);
+            this.btnWriteOutput = Put(grpOutput, new Button(), "btnWriteOutput", "Write", 230, 212, 80);
 
             this.grpPeriSet = Put(this, new GroupBox(), "grpPeriSet", "Peripheral serial ports", 670, 260, 320, 85);
             this.cmbPort1Type = Put(grpPeriSet, new ComboBox(), "cmbPort1Type", "", 10, 20, 90);
@@ -167,7 +167,7 @@ namespace GPSLog
             this.lblParTable.ForeColorChanged += new System.EventHandler(this.lblParTable_ForeColorChanged);
             this.btnSyncParam.Click += new System.EventHandler(this.btnSyncParam_Click);
             this.takStorSp.ValueChanged += new System.EventHandler(this.takStorSp_ValueChanged);
-            this.button2.Click += new System.EventHandler(this.button1_Click_1);
+            this.btnWriteStorage.Click += new System.EventHandler(this.btnWriteStorage_Click);
             this.chkGPSFilterOp.CheckedChanged += new System.EventHandler(this.chkGPSFilterOp_CheckedChanged);
             this.cmbOilMassSensor.SelectedIndexChanged += new System.EventHandler(this.cmbOilMassSensor_SelectedIndexChanged);
             this.chkAllOutput1.CheckedChanged += new System.EventHandler(this.chkAllOutput1_CheckedChanged);
@@ -176,7 +176,7 @@ namespace GPSLog
             this.cmbOp1TrigMode.SelectedIndexChanged += new System.EventHandler(this.cmbOp1TrigMode_SelectedIndexChanged);
             this.cmbOp2TrigMode.SelectedIndexChanged += new System.EventHandler(this.cmbOp2TrigMode_SelectedIndexChanged);
             this.cmbOp3TrigMode.SelectedIndexChanged += new System.EventHandler(this.cmbOp3TrigMode_SelectedIndexChanged);
-            this.button1.Click += new System.EventHandler(this.button1_Click);
+            this.btnWriteOutput.Click += new System.EventHandler(this.btnWriteOutput_Click);
             this.cmbPort1Type.SelectedIndexChanged += new System.EventHandler(this.cmbPort1Type_SelectedIndexChanged);
             this.cmbPort2Type.SelectedIndexChanged += new System.EventHandler(this.cmbPort2Type_SelectedIndexChanged);
             this.cmbSerialPort1Set.SelectedIndexChanged += new System.EventHandler(this.cmbSerialPort1Set_SelectedIndexChanged);

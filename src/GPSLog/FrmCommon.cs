@@ -284,7 +284,7 @@ namespace GPSLog
                 }
             }
         }
-        private void button1_Click(object sender, EventArgs e)
+        private void btnWriteOutput_Click(object sender, EventArgs e)
         {
             List<Byte> data = new List<byte>();
             // The payload starts with the output channel count. Each visible channel then adds 14
@@ -332,7 +332,7 @@ namespace GPSLog
                 EnumCommandType.WRITE_SETTINGS);
             Program.g_ClsGPSLogCOM.sendCommandInBuffer();
         }
-        private void button1_Click_1(object sender, EventArgs e)
+        private void btnWriteStorage_Click(object sender, EventArgs e)
         {
             if (takStorSp.Visible)
             {

@@ -20,7 +20,7 @@ namespace GPSLog.Tests
                 frm.Find<NumericUpDown>("numOp1Period").Value = 500;
                 frm.Find<NumericUpDown>("numOp2TrigTime").Value = 7;
                 frm.Find<ComboBox>("cmbOp2TrigMode").SelectedIndex = 1;
-                frm.Find<Button>("button1").PerformClick();
+                frm.Find<Button>("btnWriteOutput").PerformClick();
                 frm.Find<NumericUpDown>("numOp1Period").Value = 1;
                 frm.Find<Button>("btnSyncParam").PerformClick();
                 Assert.Equal(new byte[] { 2, 30, 0, 0, 0, 2, 200, 0xF4, 1, 0, 0, 0, 0, 0, 0, 7, 0, 0, 0, 1, 0, 0, 0, 0, 0, 0, 0, 0, 0 },
@@ -35,7 +35,7 @@ namespace GPSLog.Tests
             using (FrmCommon frm = Tracker.Open())
             {
                 frm.Find<TrackBar>("takStorSp").Value = 40;
-                frm.Find<Button>("button2").PerformClick();
+                frm.Find<Button>("btnWriteStorage").PerformClick();
                 Assert.Equal(new byte[] { 40, 0, 60, 0, 0, 0, 0x10, 0 }, Tracker.Read((ushort)EnumOffset.EEP2_SYS_GPRS_AND_GPSLOG_SPACE_ALLOCATION));
             }
         }
