@@ -654,9 +654,7 @@ namespace GPSLog
                 byte partable = Convert.ToByte((System.Convert.ToInt32(chkParTableEn.Checked) << 4) + System.Convert.ToByte(cmbParTable.SelectedIndex));
                 // The table count sent is the item count minus one. A list of 4 tables sends 3.
                 byte tablenum = Convert.ToByte(cmbParTable.Items.Count - 1);
-                List<byte> date = new List<byte>();
-                date.AddRange(new byte[] { tablenum, partable });
-                byte[] sendCmd = date.ToArray();
+                byte[] sendCmd = new byte[] { tablenum, partable };
                 this.checkAndSendCommand((ushort)EnumOffset.EEP2_SYS_MAX_MULTLIST,
                 (ushort)EnumOffset.EEP2_SYS_MAX_MULTLIST,
                 sendCmd,
